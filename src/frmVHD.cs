@@ -76,7 +76,6 @@ public partial class frmVHD : Form
 				if (!success)
 				{
 					MessageBox.Show("deletion went thru okay, but trouble removing some of the guid references in the display list");
-					return;
 				}
 			}
 		}
