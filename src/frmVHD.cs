@@ -14,7 +14,7 @@ public partial class frmVHD : Form
 		this.InitializeComponent();
 	}
 
-	private void btnVHD_Click(object sender, System.EventArgs e)
+	private void btnVHD_Click(object sender, EventArgs e)
 	{
 		if (this.ofdVHD.ShowDialog(this) == DialogResult.OK)
 		{
@@ -22,7 +22,7 @@ public partial class frmVHD : Form
 		}
 	}
 
-	private void frmVHD_Load(object sender, System.EventArgs e)
+	private void frmVHD_Load(object sender, EventArgs e)
 	{
 		this.DisplayPrimaryBoot();
 	}
@@ -33,12 +33,12 @@ public partial class frmVHD : Form
 		this.cmbBoot.DataSource = BCDHelper.EnumerateEntries();
 	}
 
-	private void btnExit_Click(object sender, System.EventArgs e)
+	private void btnExit_Click(object sender, EventArgs e)
 	{
 		this.Close();
 	}
 
-	private void btnDelete_Click(object sender, System.EventArgs e)
+	private void btnDelete_Click(object sender, EventArgs e)
 	{
 		string strDisplayOrder = "";
 		// An empty list has no selection to cast, so return before unboxing.
@@ -48,7 +48,7 @@ public partial class frmVHD : Form
 		}
 		// Items are key/value pairs from EnumerateEntries; the key is the loader GUID, the value
 		// the shown text.
-		KeyValuePair<string, string> entry = ((KeyValuePair<string, string>)this.cmbBoot.SelectedItem);
+		KeyValuePair<string, string> entry = (KeyValuePair<string, string>)this.cmbBoot.SelectedItem;
 		string selectedOsLoaderGuid = entry.Key;
 		bool success = BcdStore_API.DeleteOsEntry(selectedOsLoaderGuid);
 		if (success)
@@ -86,7 +86,7 @@ public partial class frmVHD : Form
 		this.DisplayPrimaryBoot();
 	}
 
-	private void btnCreate_Click(object sender, System.EventArgs e)
+	private void btnCreate_Click(object sender, EventArgs e)
 	{
 		if (this.cmbBoot.Items.Count == 0)
 		{
@@ -99,7 +99,7 @@ public partial class frmVHD : Form
 		}
 		else
 		{
-			KeyValuePair<string, string> entry = ((KeyValuePair<string, string>)this.cmbBoot.SelectedItem);
+			KeyValuePair<string, string> entry = (KeyValuePair<string, string>)this.cmbBoot.SelectedItem;
 			// The new entry's name is the file name without extension, so "C:\vm\win7.vhd" gives
 			// "win7".
 			BCDHelper.CreateCopy(entry.Key, vhdfile, Path.GetFileNameWithoutExtension(vhdfile));
@@ -107,12 +107,12 @@ public partial class frmVHD : Form
 		}
 	}
 
-	private void btnTools_Click(object sender, System.EventArgs e)
+	private void btnTools_Click(object sender, EventArgs e)
 	{
 		this.ctsLinks.Show(this.btnTools, 0, 0);
 	}
 
-	private void ctsLinks_ItemClicked(object sender, System.Windows.Forms.ToolStripItemClickedEventArgs e)
+	private void ctsLinks_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 	{
 		// Each menu item's Tag holds a file name or web address that the shell opens.
 		Process.Start(e.ClickedItem.Tag.ToString());
